@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Deployment.Application;
 using System.Threading;
+using System.Web;
 
 namespace ProtocolHandler
 {
@@ -34,6 +35,7 @@ namespace ProtocolHandler
             Console.ReadKey();
             try
             {
+                instanceType = HttpUtility.ParseQueryString(queryString)["instanceType"];
                 if (instanceType == "Trg1")
                 {
                     Process.Start(@"C:\TargetApplication1.exe", queryString);
